@@ -1,0 +1,18 @@
+using UnityEngine;
+public class FragileCubeLogic : MonoBehaviour
+{
+    // Use this for initialization
+    public void Start()
+    {
+    }
+    // Update is called once per frame
+    public void Update()
+    {
+    }
+    //Collision                     
+    public void OnCollisionEnter(Collision col)
+    {
+        if(col.gameObject.tag == "Player")
+        GameObject.Destroy(gameObject);
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang.Runtime;
+public class healthbar : MonoBehaviour
+{
+    public Slider slider;//Life indicator
+    public healthbar()
+    {
+        
+    }
+    // Use this for initialization
+    public void Start()
+    {
+        slider = (Slider)GetComponent(typeof(Slider));
+    }
+    // Update is called once per frame
+    public void Update()
+    {
+    }
+    public void SetHealth(int health)
+    {
+        slider.value = health;
+    }
+} //healthbar

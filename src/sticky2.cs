@@ -1,0 +1,18 @@
+using UnityEngine;
+public class generateNewScene : MonoBehaviour
+{
+    // Use this for initialization
+    public void Start()
+    {
+    }
+    // Update is called once per frame
+    public void Update()
+    {
+        if (Input.GetKey(KeyCode.Space))
+        {
+            GameObject objectPrefab = GameObject.FindGameObjectWithTag("MovingScene");
+            Instantiate(objectPrefab, Vector3.zero, Quaternion.identity);
+        }
+    }
+
+} //generateNewScene
