@@ -23,6 +23,16 @@ public class Jobs
 
 	static bool Alive(GameObject o) => Engine.objects.Contains(o);
 
+	static void StartsAndQuits(System.Action startGame, System.Action quitGame)
+	{
+		Application.loadedLevel = 0;
+		startGame();
+		Assert.Equal(1, Application.loadedLevel);
+		Application.hasQuit = false;
+		quitGame();
+		Assert.True(Application.hasQuit);
+	}
+
 	[Fact]
 	public void StartMenu()
 	{
@@ -34,11 +44,7 @@ public class Jobs
 		Assert.True(menu.quitMenu.enabled && !menu.startMenu.enabled);
 		menu.CancelQuit();
 		Assert.True(!menu.quitMenu.enabled && menu.startMenu.enabled);
-		menu.StartGame();
-		Assert.Equal(1, Application.loadedLevel);
-		Application.hasQuit = false;
-		menu.QuitGame();
-		Assert.True(Application.hasQuit);
+		StartsAndQuits(menu.StartGame, menu.QuitGame);
 	}
 
 	[Fact]
@@ -48,12 +54,7 @@ public class Jobs
 		Assert.False(menu.quitMenu.enabled);
 		menu.ShowQuitMenu();
 		Assert.True(menu.quitMenu.enabled && !menu.startMenu.enabled);
-		Application.loadedLevel = 0;
-		menu.StartGame();
-		Assert.Equal(1, Application.loadedLevel);
-		Application.hasQuit = false;
-		menu.QuitGame();
-		Assert.True(Application.hasQuit);
+		StartsAndQuits(menu.StartGame, menu.QuitGame);
 	}
 
 	[Fact]
