@@ -1,4 +1,4 @@
-// One short test a job, through the example's scenes. They share the stand-in's one scene, so they
+// The jobs' tests, related jobs grouped, through the example's scenes. They share the stand-in's one scene, so they
 // stay in one class, whose tests xunit runs one after another.
 using System.Linq;
 using UnityEngine;
