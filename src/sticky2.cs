@@ -8,7 +8,7 @@ public class generateNewScene : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        if (Input.GetKey(KeyCode.Space))
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             GameObject objectPrefab = GameObject.FindGameObjectWithTag("MovingScene");
             Instantiate(objectPrefab, Vector3.zero, Quaternion.identity);

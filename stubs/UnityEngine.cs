@@ -15,6 +15,7 @@ public static class Engine
 	{
 		Call("FixedUpdate");
 		Call("Update");
+		Input.before = new HashSet<KeyCode>(Input.down);
 		Time.time += Time.fixedDeltaTime;
 	}
 
@@ -168,8 +169,10 @@ public enum KeyCode { Space = 32 }
 public static class Input
 {
 	public static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
+	internal static HashSet<KeyCode> before = new HashSet<KeyCode>();
 
 	public static bool GetKey(KeyCode key) => down.Contains(key);
+	public static bool GetKeyDown(KeyCode key) => GetKey(key) && !before.Contains(key);
 }
 
 public static class Application

@@ -160,7 +160,7 @@ public class Jobs
 		Steps(2);
 		Input.down.Clear();
 		Steps(1);
-		Assert.Equal(4, Engine.objects.Count(o => o.tag == "MovingScene"));
+		Assert.Equal(3, Engine.objects.Count(o => o.tag == "MovingScene"));
 		trigger.GetComponent<collliderGenerator>().@object = Find("Platform");
 		Enter(trigger, Find("Player"));
 		Assert.Equal("Platform(Clone)", Engine.objects.Last().name);
