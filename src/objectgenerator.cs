@@ -31,4 +31,4 @@ public class objectgenerator : MonoBehaviour
             counter++;
         }
     }
-} //objectGenerator
+} //objectgenerator
