@@ -171,8 +171,7 @@ public static class Input
 	public static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
 	internal static HashSet<KeyCode> before = new HashSet<KeyCode>();
 
-	public static bool GetKey(KeyCode key) => down.Contains(key);
-	public static bool GetKeyDown(KeyCode key) => GetKey(key) && !before.Contains(key);
+	public static bool GetKeyDown(KeyCode key) => down.Contains(key) && !before.Contains(key);
 }
 
 public static class Application
